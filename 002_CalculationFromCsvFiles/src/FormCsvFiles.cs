@@ -418,7 +418,7 @@ namespace CalculationFromCsvFiles
             E = 0.5;
             Alfa = 0.5;
             Lat = 30;
-            Atm = AtmosphericClarity.clearAtmosphere;
+            Atm = AtmosphericClarity.Clear;
             Z1 = 90;
             Month = Month.June;
             Day = 10;

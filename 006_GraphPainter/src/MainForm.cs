@@ -6,7 +6,7 @@ namespace GraphPainter
     using System.Collections.Generic;
     using System.Drawing;
     using System.ComponentModel;
-    using IeeeStd738Library_v1;
+    using CalculationLibrary;
 
     /// <summary>
     /// Plots four cached steady-state curves, and loads one row of named line parameters from a CSV
@@ -81,9 +81,9 @@ namespace GraphPainter
                 // Current runs from 0 to 1500 in steps of 1, giving 1501 samples.
                 for (double i = 0; i < (1501); i++)
                 {
-                    double t = SteadyStateCalculation.GetConductorTemperature(current: i, ambientTemperature: 40, conductorDimeter: 28.12, ConductorAbsortionCoefficient: 0.61, ConductorAzimuth: 90, ConductorHeightAboveSeaLevel: 0,
-                                                                              ConductorSolarAbsorptionCoefficient: 0.5, Clarity: AtmosphericClarity.Clear, ConductorEmissivity: 0.5, EffectiveLatitude: 30, ConductorLineAzimuth: 90,
-                                                                              Month: Month.Jun);
+                    double t = SteadyStateCalculation.GetConductorTemperature(I: i, Ta: 40, D: 28.12, Vw: 0.61, Fi: 90, He: 0,
+                                                                              E: 0.5, Atm: AtmosphericClarity.Clear, Alfa: 0.5, Lat: 30, Z1: 90,
+                                                                              Month: Month.June, Day: 10, Hour: 11);
                     // NaN results are dropped, so the line joins the nearest valid neighbours and
                     // the maximum ignores them.
                     if (!double.IsNaN(t))
@@ -123,9 +123,9 @@ namespace GraphPainter
                 // Adding 0.1 repeatedly builds up rounding, so keys are not exact tenths.
                 for (double i = 40; i < (151); i += 0.1)
                 {
-                    double t = SteadyStateCalculation.GetConductorThermalRating(conductorTemperature: i, ambientTemperature: 40, conductorDimeter: 28.12, ConductorAbsortionCoefficient: 0.61, ConductorAzimuth: 90,
-                                                                                ConductorHeightAboveSeaLevel: 0, ConductorSolarAbsorptionCoefficient: 0.5, Clarity: AtmosphericClarity.Clear, ConductorEmissivity: 0.5,
-                                                                                EffectiveLatitude: 30, ConductorLineAzimuth: 90, Month: Month.Jun);
+                    double t = SteadyStateCalculation.GetConductorThermalRating(Tc: i, Ta: 40, D: 28.12, Vw: 0.61, Fi: 90,
+                                                                                He: 0, E: 0.5, Atm: AtmosphericClarity.Clear, Alfa: 0.5,
+                                                                                Lat: 30, Z1: 90, Month: Month.June, Day: 10, Hour: 11);
                     if (!double.IsNaN(t))
                     {
                         var valueTToI = new KeyValuePair<double, double>(i, t);
@@ -159,9 +159,9 @@ namespace GraphPainter
                 // conductor temperature is held at 100.
                 for (double i = 0; i < (50); i += 0.1)
                 {
-                    double t = SteadyStateCalculation.GetConductorThermalRating(conductorTemperature: 100, ambientTemperature: i, conductorDimeter: 28.12, ConductorAbsortionCoefficient: 0.61, ConductorAzimuth: 90,
-                                                                                ConductorHeightAboveSeaLevel: 0, ConductorSolarAbsorptionCoefficient: 0.5, Clarity: AtmosphericClarity.Clear, ConductorEmissivity: 0.5,
-                                                                                EffectiveLatitude: 30, ConductorLineAzimuth: 90, Month: Month.Jun);
+                    double t = SteadyStateCalculation.GetConductorThermalRating(Tc: 100, Ta: i, D: 28.12, Vw: 0.61, Fi: 90,
+                                                                                He: 0, E: 0.5, Atm: AtmosphericClarity.Clear, Alfa: 0.5,
+                                                                                Lat: 30, Z1: 90, Month: Month.June, Day: 10, Hour: 11);
                     if (!double.IsNaN(t))
                     {
                         var valueTaToI = new KeyValuePair<double, double>(i, t);
@@ -193,9 +193,9 @@ namespace GraphPainter
                 // The angle runs from 0 to 89 in whole steps, with the current held at 1000.
                 for (double i = 0; i < (90); i++)
                 {
-                    double t = SteadyStateCalculation.GetConductorTemperature(current: 1000, ambientTemperature: 40, conductorDimeter: 28.12, ConductorAbsortionCoefficient: 0.61, ConductorAzimuth: i,
-                                                                              ConductorHeightAboveSeaLevel: 0, ConductorSolarAbsorptionCoefficient: 0.5, Clarity: AtmosphericClarity.Clear, ConductorEmissivity: 0.5,
-                                                                              EffectiveLatitude: 30, ConductorLineAzimuth: 90, Month: Month.Jun);
+                    double t = SteadyStateCalculation.GetConductorTemperature(I: 1000, Ta: 40, D: 28.12, Vw: 0.61, Fi: i,
+                                                                              He: 0, E: 0.5, Atm: AtmosphericClarity.Clear, Alfa: 0.5,
+                                                                              Lat: 30, Z1: 90, Month: Month.June, Day: 10, Hour: 11);
                     if (!double.IsNaN(t))
                     {
                         var valueFiToT = new KeyValuePair<double, double>(i, t);

@@ -2,7 +2,7 @@ namespace TestApp
 {
     using System;
 
-    using IeeeStd738Library_v1;
+    using CalculationLibrary;
     using IeeeStd738Library;
 
     class Program
@@ -10,10 +10,10 @@ namespace TestApp
         static void Main(string[] args)
         {
             //Test v1:
-            double conductorAmpacity = SteadyStateCalculation.GetConductorThermalRating(100, 40, 28.1, 0.61, 90, 100, 0.5, AtmosphericClarity.ER, 0.5, 30, 90, Month.June, 10, 11);
+            double conductorAmpacity = SteadyStateCalculation.GetConductorThermalRating(100, 40, 28.1, 0.61, 90, 100, 0.5, CalculationLibrary.AtmosphericClarity.Clear, 0.5, 30, 90, CalculationLibrary.Month.June, 10, 11);
             // The first argument here is the ampacity the line above yields for a 100 degree
             // conductor, so this reverse call should give back about 100 degrees.
-            double temperature = SteadyStateCalculation.GetConductorTemperature(992.4262, 40, 28.1, 0.61, 90, 100, 0.5, AtmosphericClarity.ER, 0.5, 30, 90, Month.June, 10, 11);
+            double temperature = SteadyStateCalculation.GetConductorTemperature(992.4262, 40, 28.1, 0.61, 90, 100, 0.5, CalculationLibrary.AtmosphericClarity.Clear, 0.5, 30, 90, CalculationLibrary.Month.June, 10, 11);
             SteadyStateCalculator CoreCalculator = new SteadyStateCalculator();
             ConductorParameters conductorParameters = new ConductorParameters();
             AmbientConditions ambientConditions = new AmbientConditions();

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using IeeeStd738Library_v1;
+using CalculationLibrary;
 using System.IO;
 
 namespace CalculationFromCsvFiles
@@ -398,7 +398,7 @@ namespace CalculationFromCsvFiles
                     this.E = hodnota;
                     break;
                 case "Atm":
-                    if (hodnota != (int)AtmosphericClarity.Yasna || hodnota != (int)AtmosphericClarity.Mutnovata)
+                    if (hodnota != (int)AtmosphericClarity.Clear || hodnota != (int)AtmosphericClarity.Industrial)
                         this.Atm = (AtmosphericClarity)(int)hodnota;
                     else
                         throw new System.ComponentModel.InvalidEnumArgumentException("Atm");
@@ -453,7 +453,7 @@ namespace CalculationFromCsvFiles
             this.E = 0.5;             // vyzařovací koeficient AWC (povrchu)
             this.Alfa = 0.5;          // absorpční koeficient
             this.Lat = 30;            // zeměpisná šířka
-            this.Atm = AtmosphericClarity.Yasna;     // popisuje atmosférické podmínky: yasna/mutnovata
+            this.Atm = AtmosphericClarity.Clear;     // popisuje atmosférické podmínky: yasna/mutnovata
             this.Z1 = 90;             // úhel zenitu slunečních paprsků
             this.Month = (Month)6;
             this.Day = 10;

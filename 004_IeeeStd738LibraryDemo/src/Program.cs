@@ -1,0 +1,17 @@
+namespace IeeeStd738LibraryDemo
+{
+    using System;
+
+    using System.Windows.Forms;
+
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}

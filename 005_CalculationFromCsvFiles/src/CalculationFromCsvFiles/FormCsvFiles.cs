@@ -335,16 +335,14 @@ namespace CalculationFromCsvFiles
                 // Zápis souboru
                 try
                 {
-                    // The header here is longer than in the plain run, so these length checks pass
-                    // even when no result line was added.
-                    if (this.vysledekIStringBuilder.Length > 3)
+                    if (this.vysledekIStringBuilder.Length > 12)
                     {
                         using (StreamWriter sw = new StreamWriter(this.vysledekIFile))
                         {
                             sw.Write(this.vysledekIStringBuilder.ToString());
                         }
                     }
-                    if (this.vysledekTcStringBuilder.Length > 4)
+                    if (this.vysledekTcStringBuilder.Length > 13)
                     {
                         using (StreamWriter sw = new StreamWriter(this.vysledekTcFile))
                         {

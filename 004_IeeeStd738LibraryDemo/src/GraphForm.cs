@@ -52,6 +52,7 @@ namespace IeeeStd738LibraryDemo
             this.panelGraph.Name = "panelGraph";
             this.panelGraph.Size = new System.Drawing.Size(666, 440);
             this.panelGraph.TabIndex = 0;
+            this.panelGraph.Paint += new System.Windows.Forms.PaintEventHandler(this.panelGraph_Paint);
             // 
             // GraphForm
             // 
@@ -142,13 +143,11 @@ namespace IeeeStd738LibraryDemo
 
         #region Event handling methods
 
-        protected override void OnPaint(PaintEventArgs e)
+        private void panelGraph_Paint(object sender, PaintEventArgs e)
         {
-            base.OnPaint(e);
-
             // Everything is drawn on the panel, but positions come from the form's own Width and
             // Height.
-            Graphics graphics = this.panelGraph.CreateGraphics();
+            Graphics graphics = e.Graphics;
 
             graphics.Clear(Color.White);
 
@@ -222,9 +221,8 @@ namespace IeeeStd738LibraryDemo
             else
             {
             double valueHeight = (double)(this.Height - 90) / (double)this.diff;
-            // The width is divided by Count rather than Count - 1, so the last point falls one
-            // step short of the axis end.
-            double valueWidth = (double)(this.Width - 90) / (double)this.values.Count;
+            // The width is divided by Count - 1, so the last point falls on the axis end.
+            double valueWidth = (double)(this.Width - 90) / (double)(this.values.Count - 1);
 
             double valueY1;
             double posX1;
@@ -232,11 +230,11 @@ namespace IeeeStd738LibraryDemo
             double posX2;
             for (int i = 0; i < values.Count - 1; i++)
             {
-                // Y is measured down from the maximum, then flipped against the X-axis baseline.
-                valueY1 = (this.maxValue - values[i]) * valueHeight;
+                // Y is measured up from the minimum, from the X-axis baseline.
+                valueY1 = (values[i] - this.minValue) * valueHeight;
                 posX1 = i * valueWidth;
 
-                valueY2 = (this.maxValue - values[i + 1]) * valueHeight;
+                valueY2 = (values[i + 1] - this.minValue) * valueHeight;
                 posX2 = (i + 1) * valueWidth;
 
                 g.DrawLine(pen, 50 + (int) Math.Round(posX1), this.Height - 70 - (int) Math.Round(valueY1), 50 + (int) Math.Round(posX2), this.Height - 70 - (int) Math.Round(valueY2));
@@ -248,8 +246,8 @@ namespace IeeeStd738LibraryDemo
 
         private void GraphForm_Resize(object sender, EventArgs e)
         {
-            // Resizing repaints, so the axes and plot follow the new size.
-            this.Invalidate();
+            // Resizing repaints the panel, so the axes and plot follow the new size.
+            this.panelGraph.Invalidate();
         }
 
         #endregion

@@ -27,6 +27,10 @@ namespace GraphPainter
         List<KeyValuePair<double, double>> TaToI;
         List<KeyValuePair<double, double>> FiToT;
         /// <summary>
+        /// (row number, conductor temperature) for each row of the last dynamic file.
+        /// </summary>
+        List<KeyValuePair<double, double>> DynamicT;
+        /// <summary>
         /// Largest y in the matching list. It sets the vertical scale so this value reaches the top
         /// of the plot.
         /// </summary>
@@ -272,8 +276,66 @@ namespace GraphPainter
             }
         }
 
+        /// <summary>
+        /// The first line of the file holds the parameter names and each further line one row of
+        /// values, set over the static ones. The conductor temperature of each row is drawn.
+        /// </summary>
         private void toolStripButtonDynamic_Click(object sender, EventArgs e)
         {
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.InitialDirectory = "C:\\Users\\analyst\\Documents\\Data";
+            openFileDialog.Filter = "csv files (*.csv)|*.csv";
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                DynamicT = new List<KeyValuePair<double, double>>();
+                double maxValueDynamicT = 0;
+                int row = 0;
+                try
+                {
+                    System.IFormatProvider format = System.Globalization.CultureInfo.GetCultureInfo("en-US").NumberFormat;
+                    using (StreamReader sr = new StreamReader(openFileDialog.OpenFile()))
+                    {
+                        string[] dynamicHead = sr.ReadLine().Split(CHAR_SEPARATOR);
+                        string textValue;
+                        while ((textValue = sr.ReadLine()) != null)
+                        {
+                            row++;
+                            string[] dynamicBody = textValue.Split(CHAR_SEPARATOR);
+                            for (int i = 0; i < dynamicHead.Length; i++)
+                            {
+                                double tmpDouble = double.Parse(dynamicBody[i], format);
+                                priradHodnotuDoPromenne(dynamicHead[i], tmpDouble);
+                            }
+                            // The form keeps no Z1, so the line azimuth is 90 as in the curves.
+                            double t = SteadyStateCalculation.GetConductorTemperature(I, Ta, D, Vw, Fi, He, E, Atm, Alfa, Lat, 90, Month, Day, Hour);
+                            if (!double.IsNaN(t))
+                            {
+                                DynamicT.Add(new KeyValuePair<double, double>(row, t));
+                                if (t > maxValueDynamicT)
+                                    maxValueDynamicT = t;
+                            }
+                        }
+                    }
+                }
+                catch (Exception message)
+                {
+                    Console.WriteLine(message.Message);
+                    return;
+                }
+
+                this.Refresh();
+                Graphics graphics = this.CreateGraphics();
+                double width = this.Width - MARGINS;
+                double height = this.Height - MARGINS - 30;
+                double step = width / (row + 1);
+                double heightStep = height / maxValueDynamicT;
+                for (int i = 1; i < DynamicT.Count; i++)
+                {
+                    graphics.DrawLine(Pens.Green,
+                        new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + DynamicT[i - 1].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - DynamicT[i - 1].Value * heightStep)),
+                        new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + DynamicT[i].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - DynamicT[i].Value * heightStep)));
+                }
+            }
         }
 
         /// <summary>

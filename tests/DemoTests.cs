@@ -13,11 +13,6 @@ namespace Tests
 {
     public class DemoTests
     {
-        static T Control<T>(MainForm form, string name)
-        {
-            return Ui.Field<T>(form, name);
-        }
-
         static ToolStripStatusLabel Status(MainForm form)
         {
             return Ui.Field<ToolStripStatusLabel>(form, "statusBar");
@@ -28,14 +23,14 @@ namespace Tests
         {
             using (MainForm form = new MainForm())
             {
-                Assert.Equal("28.1", Control<TextBox>(form, "textBoxDiameter").Text);
-                Assert.Equal("40", Control<TextBox>(form, "textBoxAmbTemp").Text);
-                Assert.Equal("992.4262", Control<TextBox>(form, "textBoxAmpacity").Text);
-                Assert.Equal(IeeeStd738Library.Month.June, Control<ComboBox>(form, "comboBoxMonth").SelectedItem);
-                Assert.Equal(AtmosphericClarity.Clear, Control<ComboBox>(form, "comboBoxAtmosphere").SelectedItem);
+                Assert.Equal("28.1", Ui.Field<TextBox>(form, "textBoxDiameter").Text);
+                Assert.Equal("40", Ui.Field<TextBox>(form, "textBoxAmbTemp").Text);
+                Assert.Equal("992.4262", Ui.Field<TextBox>(form, "textBoxAmpacity").Text);
+                Assert.Equal(IeeeStd738Library.Month.June, Ui.Field<ComboBox>(form, "comboBoxMonth").SelectedItem);
+                Assert.Equal(AtmosphericClarity.Clear, Ui.Field<ComboBox>(form, "comboBoxAtmosphere").SelectedItem);
 
-                Control<TextBox>(form, "textBoxAmbTemp").Text = "30.5";
-                Control<ComboBox>(form, "comboBoxMonth").SelectedItem = IeeeStd738Library.Month.February;
+                Ui.Field<TextBox>(form, "textBoxAmbTemp").Text = "30.5";
+                Ui.Field<ComboBox>(form, "comboBoxMonth").SelectedItem = IeeeStd738Library.Month.February;
 
                 Assert.Equal("30.5", Ui.Field<CalculationHelper>(form, "calcHelper").GetValue("Ta"));
                 Assert.Equal("2", Ui.Field<CalculationHelper>(form, "calcHelper").GetValue("Month"));
@@ -50,9 +45,9 @@ namespace Tests
         {
             using (MainForm form = new MainForm())
             {
-                Control<TextBox>(form, textBox).Text = typed;
+                Ui.Field<TextBox>(form, textBox).Text = typed;
 
-                Assert.Equal(reset, Control<TextBox>(form, textBox).Text);
+                Assert.Equal(reset, Ui.Field<TextBox>(form, textBox).Text);
                 Assert.Equal(status, Status(form).Text);
                 Assert.Equal(Color.Red, Status(form).ForeColor);
             }
@@ -64,20 +59,20 @@ namespace Tests
             using (MainForm form = new MainForm())
             {
                 Ui.Click(form, "buttonLoadStatic_Click", Ui.Csv("static.csv", "D,Ta,Month,Day", "30,25,2,28"));
-                Assert.Equal("static.csv", Control<Label>(form, "labelFileStatic").Text);
+                Assert.Equal("static.csv", Ui.Field<Label>(form, "labelFileStatic").Text);
                 Ui.Click(form, "buttonSetStatic_Click");
 
-                Assert.Equal("30", Control<TextBox>(form, "textBoxDiameter").Text);
-                Assert.Equal("25", Control<TextBox>(form, "textBoxAmbTemp").Text);
-                Assert.Equal(IeeeStd738Library.Month.February, Control<ComboBox>(form, "comboBoxMonth").SelectedItem);
-                Assert.Equal("28", Control<TextBox>(form, "textBoxDay").Text);
+                Assert.Equal("30", Ui.Field<TextBox>(form, "textBoxDiameter").Text);
+                Assert.Equal("25", Ui.Field<TextBox>(form, "textBoxAmbTemp").Text);
+                Assert.Equal(IeeeStd738Library.Month.February, Ui.Field<ComboBox>(form, "comboBoxMonth").SelectedItem);
+                Assert.Equal("28", Ui.Field<TextBox>(form, "textBoxDay").Text);
 
                 Ui.Click(form, "buttonReset_Click");
 
-                Assert.Equal("28.1", Control<TextBox>(form, "textBoxDiameter").Text);
-                Assert.Equal("40", Control<TextBox>(form, "textBoxAmbTemp").Text);
-                Assert.Equal(IeeeStd738Library.Month.June, Control<ComboBox>(form, "comboBoxMonth").SelectedItem);
-                Assert.Equal("10", Control<TextBox>(form, "textBoxDay").Text);
+                Assert.Equal("28.1", Ui.Field<TextBox>(form, "textBoxDiameter").Text);
+                Assert.Equal("40", Ui.Field<TextBox>(form, "textBoxAmbTemp").Text);
+                Assert.Equal(IeeeStd738Library.Month.June, Ui.Field<ComboBox>(form, "comboBoxMonth").SelectedItem);
+                Assert.Equal("10", Ui.Field<TextBox>(form, "textBoxDay").Text);
             }
         }
 
@@ -88,8 +83,8 @@ namespace Tests
             {
                 string file = Ui.Csv("dyn.csv", "Ta,I", "40,992.4262", "30,900");
                 Ui.Click(form, "buttonLoadDynamic_Click", file);
-                Control<CheckBox>(form, "checkBoxTemperature").Checked = true;
-                Control<CheckBox>(form, "checkBoxAmpacity").Checked = true;
+                Ui.Field<CheckBox>(form, "checkBoxTemperature").Checked = true;
+                Ui.Field<CheckBox>(form, "checkBoxAmpacity").Checked = true;
                 Ui.Click(form, "buttonCalculate_Click");
 
                 SteadyStateCalculator calculator = new SteadyStateCalculator();
@@ -118,8 +113,8 @@ namespace Tests
         {
             using (MainForm form = new MainForm())
             {
-                Control<CheckBox>(form, "checkBoxAmpacity").Checked = false;
-                Control<CheckBox>(form, "checkBoxTemperature").Checked = false;
+                Ui.Field<CheckBox>(form, "checkBoxAmpacity").Checked = false;
+                Ui.Field<CheckBox>(form, "checkBoxTemperature").Checked = false;
                 Ui.Click(form, "buttonCalculate_Click");
 
                 Assert.Equal("ERROR - nothing to calculate, please check what you want to calculate!", Status(form).Text);
@@ -134,8 +129,8 @@ namespace Tests
             {
                 string file = Ui.Csv("dyn.csv", "Ta", "abc");
                 Ui.Click(form, "buttonLoadDynamic_Click", file);
-                Control<CheckBox>(form, "checkBoxAmpacity").Checked = false;
-                Control<CheckBox>(form, "checkBoxTemperature").Checked = true;
+                Ui.Field<CheckBox>(form, "checkBoxAmpacity").Checked = false;
+                Ui.Field<CheckBox>(form, "checkBoxTemperature").Checked = true;
                 Ui.Click(form, "buttonCalculate_Click");
 
                 Assert.Equal("ERROR - view log for more informations!", Status(form).Text);

@@ -156,19 +156,31 @@ namespace Tests
         {
             using (GraphForm graph = new GraphForm(new List<double> { 0, 90, 30 }, CalculationType.Ampacity))
             {
-                Panel panel = Ui.Field<Panel>(graph, "panelGraph");
-                using (Bitmap bitmap = new Bitmap(panel.Width, panel.Height))
-                {
-                    panel.DrawToBitmap(bitmap, new Rectangle(0, 0, panel.Width, panel.Height));
+                // The last segment runs from 90 at the middle order label to 30 at the axis end.
+                double valueHeight = (graph.Height - 90) / 90.0;
+                AssertLine(graph, new PointF(50 + (graph.Width - 90) / 2f, (float)(graph.Height - 70 - 90 * valueHeight)),
+                    new PointF(graph.Width - 40, (float)(graph.Height - 70 - 30 * valueHeight)));
+            }
+        }
 
-                    // The last segment runs from 90 at the middle order label to 30 at the axis end.
-                    double valueHeight = (graph.Height - 90) / 90.0;
-                    PointF from = new PointF(50 + (graph.Width - 90) / 2f, (float)(graph.Height - 70 - 90 * valueHeight));
-                    PointF to = new PointF(graph.Width - 40, (float)(graph.Height - 70 - 30 * valueHeight));
-                    foreach (float t in new[] { 0.25f, 0.5f, 0.9f })
-                    {
-                        Assert.True(Dark(bitmap, from.X + (to.X - from.X) * t, from.Y + (to.Y - from.Y) * t), "no line at " + t);
-                    }
+        [Fact]
+        public void GraphOfTwoFallingValuesRunsDownFromTheTopCorner()
+        {
+            using (GraphForm graph = new GraphForm(new List<double> { 100, 63 }, CalculationType.Temperature))
+            {
+                AssertLine(graph, new PointF(50, 20), new PointF(graph.Width - 40, graph.Height - 70));
+            }
+        }
+
+        static void AssertLine(GraphForm graph, PointF from, PointF to)
+        {
+            Panel panel = Ui.Field<Panel>(graph, "panelGraph");
+            using (Bitmap bitmap = new Bitmap(panel.Width, panel.Height))
+            {
+                panel.DrawToBitmap(bitmap, new Rectangle(0, 0, panel.Width, panel.Height));
+                foreach (float t in new[] { 0.25f, 0.5f, 0.9f })
+                {
+                    Assert.True(Dark(bitmap, from.X + (to.X - from.X) * t, from.Y + (to.Y - from.Y) * t), "no line at " + t);
                 }
             }
         }

@@ -209,14 +209,16 @@ namespace IeeeStd738LibraryDemo
             Pen pen = new Pen(Color.Black, 1);
 
             // With one value the line is drawn at mid-height. With two values it runs from corner
-            // to corner, whatever the values are.
+            // to corner, from the first value's corner to the second's, so it falls when the
+            // second value is lower.
             if (this.values.Count == 1)
             {
                 g.DrawLine(pen, 50, (this.Height - 90)/2, this.Width - 40, (this.Height - 90)/2);
             }
             else if (this.values.Count == 2)
             {
-                g.DrawLine(pen, 50, this.Height - 70, this.Width - 40, 20);
+                bool falls = this.values[1] < this.values[0];
+                g.DrawLine(pen, 50, falls ? 20 : this.Height - 70, this.Width - 40, falls ? this.Height - 70 : 20);
             }
             else
             {

@@ -91,6 +91,19 @@ namespace Tests
         }
 
         [Fact]
+        public void WindAngleDoesNotScaleNaturalConvection()
+        {
+            // With no wind, natural convection carries the loss, so the rating at 0° equals the one at 90°.
+            Assert.Equal(V1.GetConductorThermalRating(100, 40, 28.12, 0, 90, 0, 0.5, Atm1.Clear, 0.5, 30, 90, Month1.June, 10, 11),
+                V1.GetConductorThermalRating(100, 40, 28.12, 0, 0, 0, 0.5, Atm1.Clear, 0.5, 30, 90, Month1.June, 10, 11), 9);
+            Assert.Equal(first::CalculationLibrary.SteadyStateCalculation.GetConductorThermalRating(100, 40, 28.12, 0, 90, 0, 0.5, first::CalculationLibrary.AtmosphericClarity.Clear, 0.5, 30, 90, first::CalculationLibrary.Month.June, 10, 11),
+                first::CalculationLibrary.SteadyStateCalculation.GetConductorThermalRating(100, 40, 28.12, 0, 0, 0, 0.5, first::CalculationLibrary.AtmosphericClarity.Clear, 0.5, 30, 90, first::CalculationLibrary.Month.June, 10, 11), 9);
+            SteadyStateCalculator calculator = new SteadyStateCalculator();
+            Assert.Equal(calculator.CalculateConductorAmpacity(100, new ConductorParameters(), new AmbientConditions { WindSpeed = 0 }),
+                calculator.CalculateConductorAmpacity(100, new ConductorParameters(), new AmbientConditions { WindSpeed = 0, WindAngle = 0 }), 9);
+        }
+
+        [Fact]
         public void UnknownAtmosphereOrMonthThrows()
         {
             AmbientConditions ambient = new AmbientConditions { Atmosphere = (AtmosphericClarity)2 };

@@ -194,13 +194,14 @@ namespace CalculationLibrary
                          WcFinal = double.MinValue;
                      else
                          WcFinal = Math.Max(WcForced1, WcForced2);
+             // Wind direction factor, for the forced convection only. Fi is already in radians. At
+             // 90° it gives 1.194 + 0.194·(-1) = 1.0.
+             double La = 1.194 - Math.Cos(Fi) + 0.194*Math.Cos(2*Fi) + 0.368 *Math.Sin(2*Fi);
+             WcFinal = La*WcFinal;
              if (!double.IsNaN(WcNatural))
                  WcFinal = Math.Max(WcNatural, WcFinal);
-             // Wind direction factor. Fi is already in radians. At 90° it gives 1.194 + 0.194·(-1)
-             // = 1.0.
-             double La = 1.194 - Math.Cos(Fi) + 0.194*Math.Cos(2*Fi) + 0.368 *Math.Sin(2*Fi);
 
-             return La*WcFinal;
+             return WcFinal;
 
 
          }

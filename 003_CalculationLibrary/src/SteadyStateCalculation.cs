@@ -291,17 +291,18 @@ namespace CalculationLibrary
 			else
 				qc = Math.Max(qc2, qc3);
 
+			// This is the wind direction factor of the forced convection, with Fi in radians. At
+			// 90° it is 1.194 - 0 - 0.194 + 0 = 1.0. At 0° it is 1.194 - 1 + 0.194 = 0.388.
+			double MD = 1.194 - Math.Cos(Fi) + (0.194 * Math.Cos(2 * Fi)) + (0.368 * Math.Sin(2 * Fi));
+			qc = qc * MD;
+
 			// The largest of natural and forced convection is used.
 			if (!double.IsNaN(qc1))
 			{
 				qc = Math.Max(qc1, qc);
 			}
 
-			// This is the wind direction factor, with Fi in radians. At 90° it is 1.194 - 0 -
-			// 0.194 + 0 = 1.0. At 0° it is 1.194 - 1 + 0.194 = 0.388.
-			double MD = 1.194 - Math.Cos(Fi) + (0.194 * Math.Cos(2 * Fi)) + (0.368 * Math.Sin(2 * Fi));
-
-			return qc * MD;
+			return qc;
 		}
 
 		/// <summary>

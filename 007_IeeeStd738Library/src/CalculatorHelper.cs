@@ -41,10 +41,9 @@ namespace IeeeStd738Library
             forcedConvectionHeatLossRate = convectionHeatLossHelper.GetForcedConvectionHeatLossRate(conductor.Diameter, airDensity, ambient.WindSpeed, dynamicViscosityOfAir, thermalConductivityOfAir, conductorTemperature, ambient.Temperature);
             windDirectionFactor = convectionHeatLossHelper.GetWindDirectionFactor(ambient.WindAngle);
 
-            // The direction factor multiplies natural convection as well as forced. When the
-            // conductor is colder than the air, the negative forced rate wins and the loss is
-            // negative.
-            convectionHeatLoss = windDirectionFactor * Math.Max(naturalConvectionHeatLossRate, forcedConvectionHeatLossRate);
+            // The direction factor multiplies the forced convection only. When the conductor is
+            // colder than the air, the negative forced rate wins and the loss is negative.
+            convectionHeatLoss = Math.Max(naturalConvectionHeatLossRate, windDirectionFactor * forcedConvectionHeatLossRate);
 
             return convectionHeatLoss;
         }

@@ -55,17 +55,40 @@ namespace Tests
                 }, Numbers(Ui.Beside(withTc, "tc_out_I.csv")), new Close(1e-9));
                 Assert.False(File.Exists(Ui.Beside(withTc, "tc_out_Tc.csv")));
 
-                // The run above put the defaults back, so the static values no longer apply.
+                // The static values still apply in the runs that follow.
                 string withI = Ui.Csv("i.csv", "I", "992.4262");
                 Ui.Click(form, "buttonDynamic_Click", withI);
                 Assert.Equal("Tc", File.ReadLines(Ui.Beside(withI, "i_out_Tc.csv")).First());
-                Assert.Equal(100, Numbers(Ui.Beside(withI, "i_out_Tc.csv")).Single(), 3);
+                Assert.Equal(SteadyStateCalculation.GetConductorTemperature(992.4262, 30, 28.12, 0.61, 90, 0, 0.5, AtmosphericClarity.Clear, 0.5, 30, 90, Month.July, 1, 11),
+                    Numbers(Ui.Beside(withI, "i_out_Tc.csv")).Single(), 9);
                 Assert.False(File.Exists(Ui.Beside(withI, "i_out_I.csv")));
 
                 string withNeither = Ui.Csv("neither.csv", "Ta", "40");
                 Ui.Click(form, "buttonDynamic_Click", withNeither);
-                Assert.Equal(992.4262, Numbers(Ui.Beside(withNeither, "neither_out_I.csv")).Single(), 4);
-                Assert.Equal(100.8825, Numbers(Ui.Beside(withNeither, "neither_out_Tc.csv")).Single(), 4);
+                Assert.Equal(SteadyStateCalculation.GetConductorThermalRating(100, 40, 28.12, 0.61, 90, 0, 0.5, AtmosphericClarity.Clear, 0.5, 30, 90, Month.July, 1, 11),
+                    Numbers(Ui.Beside(withNeither, "neither_out_I.csv")).Single(), 9);
+                Assert.Equal(SteadyStateCalculation.GetConductorTemperature(1000, 40, 28.12, 0.61, 90, 0, 0.5, AtmosphericClarity.Clear, 0.5, 30, 90, Month.July, 1, 11),
+                    Numbers(Ui.Beside(withNeither, "neither_out_Tc.csv")).Single(), 9);
+            }
+        }
+
+        [Theory]
+        [InlineData("002")]
+        [InlineData("005")]
+        public void StaticTemperatureHoldsForEveryDynamicRow(string part)
+        {
+            using (Form form = Create(part))
+            {
+                Ui.Click(form, "buttonStatic_Click", Ui.Csv("static.csv", "Tc", "80"));
+                string file = Ui.Csv("ta.csv", "Ta", "30", "40");
+                Ui.Click(form, "buttonDynamic_Click", file);
+
+                Assert.Equal(new[]
+                {
+                    SteadyStateCalculation.GetConductorThermalRating(80, 30, 28.12, 0.61, 90, 0, 0.5, AtmosphericClarity.Clear, 0.5, 30, 90, Month.June, 10, 11),
+                    SteadyStateCalculation.GetConductorThermalRating(80, 40, 28.12, 0.61, 90, 0, 0.5, AtmosphericClarity.Clear, 0.5, 30, 90, Month.June, 10, 11)
+                }, Numbers(Ui.Beside(file, "ta_out_I.csv")), new Close(1e-9));
+                Assert.False(File.Exists(Ui.Beside(file, "ta_out_Tc.csv")));
             }
         }
 
@@ -103,8 +126,10 @@ namespace Tests
                 yield return new object[] { part, "buttonStatic_Click", new[] { "Day", "32" }, "Chyba ve formátu dat ve statickém souboru!" };
                 yield return new object[] { part, "buttonDynamic_Click", new[] { "Tc,Ta", "100,40", "100" }, "Data v dynamickém souboru neodpovídají hlavičce!" };
                 yield return new object[] { part, "buttonDynamic_Click", new[] { "Tc", "100", "abc" }, "Chyba ve formátu dat v dynamickém souboru!" };
-                yield return new object[] { part, "buttonDynamicFull_Click", new[] { "Tc,Hour", "100,25" }, "Chyba při čtení dynamického souboru!" };
+                yield return new object[] { part, "buttonDynamicFull_Click", new[] { "Tc,Hour", "100,25" }, "Chyba ve formátu dat v dynamickém souboru!" };
+                yield return new object[] { part, "buttonDynamic_Click", new string[0], "Chyba při čtení dynamického souboru!" };
             }
+            yield return new object[] { "005", "buttonStatic_Click", new[] { "Atm", "2" }, "Chyba ve formátu dat ve statickém souboru!" };
         }
 
         [Theory]

@@ -45,6 +45,7 @@ namespace CalculationFromCsvFiles
         OpenFileDialog ofd;
         string vysledekTcFile;
         string vysledekIFile;
+        bool staticLoaded;
 
         public FormCsvFiles()
         {
@@ -58,12 +59,13 @@ namespace CalculationFromCsvFiles
 
         /// <summary>
         /// Reads only the header and the first data row of the static file; further rows are
-        /// ignored. Values persist on the form until the next dynamic run ends.
+        /// ignored. Its values hold for every row of the dynamic runs that follow.
         /// </summary>
         private void buttonStatic_Click(object sender, EventArgs e)
         {
             if (ofd.ShowDialog() == DialogResult.OK)
             {
+                staticLoaded = false;
                 try
                 {
                     using (StreamReader sr = new StreamReader(ofd.OpenFile()))
@@ -103,6 +105,7 @@ namespace CalculationFromCsvFiles
                     toolStripStatusLabel1.Text = "Chyba ve formátu dat ve statickém souboru!";
                     return;
                 }
+                staticLoaded = true;
                 toolStripStatusLabel1.Text = "Statické proměnné byly načteny.";
             }
         }
@@ -166,7 +169,7 @@ namespace CalculationFromCsvFiles
                                     vysledekTcStringBuilder.AppendLine(vysledekTc.ToString(usNfi));
                                 }
                             }
-                            catch (FormatException)
+                            catch (Exception ex) when (ex is FormatException || ex is ArgumentException)
                             {
                                 toolStripStatusLabel1.Text = "Chyba ve formátu dat v dynamickém souboru!";
                                 return;
@@ -175,6 +178,7 @@ namespace CalculationFromCsvFiles
                             {
                                 I = Double.MinValue;
                                 Tc = Double.MinValue;
+                                SetStaticValues();
                             }
                         }
                     }
@@ -186,9 +190,10 @@ namespace CalculationFromCsvFiles
                 }
                 finally 
                 {
-                    // Runs on every exit, including the early returns, so values from the static
-                    // file no longer apply after this run.
+                    // Runs on every exit, including the early returns, so values from the dynamic
+                    // file no longer apply after this run, and those of the static file still do.
                     SetDefaultValues();
+                    SetStaticValues();
                 }
                 toolStripStatusLabel1.Text = "Výpočet proběhl v pořádku.";
                 try
@@ -281,7 +286,7 @@ namespace CalculationFromCsvFiles
                                     vysledekTcStringBuilder.AppendLine(vysledekTcFull[0].ToString(usNfi) + "," + vysledekTcFull[1].ToString(usNfi) + "," + vysledekTcFull[2].ToString(usNfi) + "," + vysledekTcFull[3].ToString(usNfi));
                                 }
                             }
-                            catch (FormatException)
+                            catch (Exception ex) when (ex is FormatException || ex is ArgumentException)
                             {
                                 toolStripStatusLabel1.Text = "Chyba ve formátu dat v dynamickém souboru!";
                                 return;
@@ -290,6 +295,7 @@ namespace CalculationFromCsvFiles
                             {
                                 I = Double.MinValue;
                                 Tc = Double.MinValue;
+                                SetStaticValues();
                             }
                         }
                     }
@@ -302,6 +308,7 @@ namespace CalculationFromCsvFiles
                 finally
                 {
                     SetDefaultValues();
+                    SetStaticValues();
                 }
                 toolStripStatusLabel1.Text = "Výpočet proběhl v pořádku.";
                 try
@@ -402,6 +409,18 @@ namespace CalculationFromCsvFiles
                 "\n" + 
                 " - získá dynamické parametry z csv souboru a zapíše výsledky i s mezivýsledky do nového csv souboru"
                 , Location);
+        }
+
+        /// <summary>
+        /// Sets the values of the last static file that loaded without error again.
+        /// </summary>
+        private void SetStaticValues()
+        {
+            if (!staticLoaded)
+                return;
+            NumberFormatInfo usNfi = CultureInfo.GetCultureInfo("en-US").NumberFormat;
+            for (int i = 0; i < staticHead.Length; i++)
+                priradHodnotuDoPromenne(staticHead[i], Double.Parse(staticBody[i], usNfi));
         }
 
         /// <summary>

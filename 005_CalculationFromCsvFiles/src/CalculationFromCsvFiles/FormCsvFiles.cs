@@ -37,6 +37,7 @@ namespace CalculationFromCsvFiles
         OpenFileDialog ofd;
         string vysledekTcFile;
         string vysledekIFile;
+        bool staticLoaded;
 
         public FormCsvFiles()
         {
@@ -50,12 +51,13 @@ namespace CalculationFromCsvFiles
 
         /// <summary>
         /// Reads only the header line and the first data line of the static file; any further lines
-        /// are ignored.
+        /// are ignored. Its values hold for every row of the dynamic runs that follow.
         /// </summary>
         private void buttonStatic_Click(object sender, EventArgs e)
         {
             if (this.ofd.ShowDialog() == DialogResult.OK)
             {
+                this.staticLoaded = false;
                 try
                 {
                     using (StreamReader sr = new StreamReader(this.ofd.OpenFile()))
@@ -95,6 +97,7 @@ namespace CalculationFromCsvFiles
                     this.toolStripStatusLabel1.Text = "Chyba ve formátu dat ve statickém souboru!";
                     return;
                 }
+                this.staticLoaded = true;
                 this.toolStripStatusLabel1.Text = "Statické proměnné byly načteny.";
             }
         }
@@ -104,12 +107,11 @@ namespace CalculationFromCsvFiles
             if (this.ofd.ShowDialog() == DialogResult.OK)
             {
                 string path = Path.GetDirectoryName(this.ofd.FileName);
-                string filename = Path.GetFileName(this.ofd.FileName);
-                // With input "data.csv" this gives "data_out_Tc.csv" and "data_out_I.csv"; only
-                // the parts before the first and second dot are used.
-                string[] splitName = filename.Split('.');
-                this.vysledekTcFile = path + "\\" + splitName[0] + "_out_Tc." + splitName[1];
-                this.vysledekIFile = path + "\\" + splitName[0] + "_out_I." + splitName[1];
+                string filename = Path.GetFileNameWithoutExtension(this.ofd.FileName);
+                string extension = Path.GetExtension(this.ofd.FileName);
+                // With input "data.csv" this gives "data_out_Tc.csv" and "data_out_I.csv".
+                this.vysledekTcFile = path + "\\" + filename + "_out_Tc" + extension;
+                this.vysledekIFile = path + "\\" + filename + "_out_I" + extension;
 
                 try
                 {
@@ -134,8 +136,7 @@ namespace CalculationFromCsvFiles
                                 this.toolStripStatusLabel1.Text = "Data v dynamickém souboru neodpovídají hlavičce!";
                                 return;
                             }
-                            // Only FormatException is handled here; range errors from the
-                            // assignment reach the outer catch and show the read error message.
+                            // Format and range errors of the values show the format error message.
                             try
                             {
                                 System.Globalization.NumberFormatInfo provider = System.Globalization.CultureInfo.GetCultureInfo("en-US").NumberFormat;    // tečka jako desetiná čárka
@@ -166,7 +167,7 @@ namespace CalculationFromCsvFiles
                                     this.vysledekTcStringBuilder.AppendLine(this.vysledekTc.ToString(provider));
                                 }
                             }
-                            catch (FormatException)
+                            catch (Exception ex) when (ex is FormatException || ex is ArgumentException)
                             {
                                 this.toolStripStatusLabel1.Text = "Chyba ve formátu dat v dynamickém souboru!";
                                 return;
@@ -175,6 +176,7 @@ namespace CalculationFromCsvFiles
                             {
                                 this.I = double.MinValue;
                                 this.Tc = double.MinValue;
+                                this.SetStaticValues();
                             }
                         }
                     }
@@ -186,10 +188,11 @@ namespace CalculationFromCsvFiles
                 }
                 finally
                 {
-                    // This runs on every exit, including the early returns, so static values read
-                    // from a file are replaced by the defaults after each run and the static file
-                    // has to be loaded again.
+                    // This runs on every exit, including the early returns, so values read from
+                    // the dynamic file are replaced by the defaults and the static values after
+                    // each run.
                     this.SetDefaultValues();
+                    this.SetStaticValues();
                 }
                 this.toolStripStatusLabel1.Text = "Výpočet proběhl v pořádku.";
 
@@ -233,12 +236,12 @@ namespace CalculationFromCsvFiles
             if (this.ofd.ShowDialog() == DialogResult.OK)
             {
                 string path = Path.GetDirectoryName(this.ofd.FileName);
-                string filename = Path.GetFileName(this.ofd.FileName);
-                string[] splitName = filename.Split('.');
+                string filename = Path.GetFileNameWithoutExtension(this.ofd.FileName);
+                string extension = Path.GetExtension(this.ofd.FileName);
                 // With input "data.csv" this gives "data_out_Tc_full.csv" and
                 // "data_out_I_full.csv".
-                this.vysledekTcFile = path + "\\" + splitName[0] + "_out_Tc_full." + splitName[1];
-                this.vysledekIFile = path + "\\" + splitName[0] + "_out_I_full." + splitName[1];
+                this.vysledekTcFile = path + "\\" + filename + "_out_Tc_full" + extension;
+                this.vysledekIFile = path + "\\" + filename + "_out_I_full" + extension;
 
                 try
                 {
@@ -304,7 +307,7 @@ namespace CalculationFromCsvFiles
                                                                             this.vysledekTcFull[3].ToString(provider));
                                 }
                             }
-                            catch (FormatException)
+                            catch (Exception ex) when (ex is FormatException || ex is ArgumentException)
                             {
                                 this.toolStripStatusLabel1.Text = "Chyba ve formátu dat v dynamickém souboru!";
                                 return;
@@ -312,9 +315,10 @@ namespace CalculationFromCsvFiles
                             finally
                             {
                                 // Clears the per-row mode markers so each row chooses its own
-                                // calculation.
+                                // calculation, unless the static file gives one.
                                 this.I = double.MinValue;
                                 this.Tc = double.MinValue;
+                                this.SetStaticValues();
                             }
                         }
                     }
@@ -326,9 +330,10 @@ namespace CalculationFromCsvFiles
                 }
                 finally
                 {
-                    // Runs on every exit, so static values read from a file are replaced by the
-                    // defaults after each run.
+                    // Runs on every exit, so values read from the dynamic file are replaced by the
+                    // defaults and the static values after each run.
                     this.SetDefaultValues();
+                    this.SetStaticValues();
                 }
                 this.toolStripStatusLabel1.Text = "Výpočet proběhl v pořádku.";
 
@@ -396,7 +401,7 @@ namespace CalculationFromCsvFiles
                     this.E = hodnota;
                     break;
                 case "Atm":
-                    if (hodnota != (int)AtmosphericClarity.Clear || hodnota != (int)AtmosphericClarity.Industrial)
+                    if (hodnota == (int)AtmosphericClarity.Clear || hodnota == (int)AtmosphericClarity.Industrial)
                         this.Atm = (AtmosphericClarity)(int)hodnota;
                     else
                         throw new System.ComponentModel.InvalidEnumArgumentException("Atm");
@@ -438,6 +443,18 @@ namespace CalculationFromCsvFiles
         private void FormCsvFiles_HelpButtonClicked(object sender, CancelEventArgs e)
         {
             Help.ShowPopup(this, "Funkce:\n - získá statické parametry z csv souboru\n - získá dynamické parametry z csv souboru a zapíše výsledky do nového csv souboru\n - získá dynamické parametry z csv souboru a zapíše výsledky i s mezivýsledky do nového csv souboru", this.Location);
+        }
+
+        /// <summary>
+        /// Sets the values of the last static file that loaded without error again.
+        /// </summary>
+        void SetStaticValues()
+        {
+            if (!this.staticLoaded)
+                return;
+            System.Globalization.NumberFormatInfo provider = System.Globalization.CultureInfo.GetCultureInfo("en-US").NumberFormat;
+            for (int i = 0; i < this.staticHead.Length; i++)
+                this.priradHodnotuDoPromenne(this.staticHead[i], double.Parse(this.staticBody[i], provider));
         }
 
         void SetDefaultValues()

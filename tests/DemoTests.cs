@@ -77,6 +77,19 @@ namespace Tests
         }
 
         [Fact]
+        public void StaticFileWithoutValuesShowsAnError()
+        {
+            using (MainForm form = new MainForm())
+            {
+                Ui.Click(form, "buttonLoadStatic_Click", Ui.Csv("static.csv", "D,Ta"));
+                Ui.Click(form, "buttonSetStatic_Click");
+
+                Assert.Equal("ERROR - header and body doesn't have the same number of values!", Status(form).Text);
+                Assert.Equal("28.1", Ui.Field<TextBox>(form, "textBoxDiameter").Text);
+            }
+        }
+
+        [Fact]
         public void DynamicFileIsCalculatedBothWaysAndEachResultGetsAGraph()
         {
             using (MainForm form = new MainForm())
@@ -149,6 +162,8 @@ namespace Tests
             Assert.Equal(folder + "data_out_Tc.csv", helper.ComposeResultFile(data, CalculationType.Temperature));
             Assert.Equal(folder + "data_error.txt", helper.ComposeResultFile(data, CalculationType.Log));
             Assert.Equal(Path.GetDirectoryName(Application.ExecutablePath) + "\\result_out_I.csv", helper.ComposeResultFile(null, CalculationType.Ampacity));
+            Assert.Equal(folder + "data.v2_out_Tc.csv", helper.ComposeResultFile(Path.Combine(Path.GetTempPath(), "data.v2.csv"), CalculationType.Temperature));
+            Assert.Equal(folder + "data_out_I", helper.ComposeResultFile(Path.Combine(Path.GetTempPath(), "data"), CalculationType.Ampacity));
         }
 
         [Fact]
@@ -169,6 +184,15 @@ namespace Tests
             using (GraphForm graph = new GraphForm(new List<double> { 100, 63 }, CalculationType.Temperature))
             {
                 AssertLine(graph, new PointF(50, 20), new PointF(graph.Width - 40, graph.Height - 70));
+            }
+        }
+
+        [Fact]
+        public void GraphOfValuesThatRoundToOneNumberIsLevelAtMidHeight()
+        {
+            using (GraphForm graph = new GraphForm(new List<double> { 100, 100.3, 100.1 }, CalculationType.Temperature))
+            {
+                AssertLine(graph, new PointF(50, (graph.Height - 90) / 2), new PointF(graph.Width - 40, (graph.Height - 90) / 2));
             }
         }
 

@@ -63,6 +63,19 @@ namespace Tests
         }
 
         [Theory]
+        [InlineData("D")]
+        [InlineData("D,Ta", "30")]
+        public void StaticFileWithoutMatchingValuesChangesNothing(params string[] lines)
+        {
+            using (MainForm form = new MainForm())
+            {
+                Ui.Click(form, "toolStripButtonStatic_Click", Ui.Csv("static.csv", lines));
+
+                Assert.Equal(0, Ui.Field<double>(form, "D"));
+            }
+        }
+
+        [Theory]
         [InlineData("Month", 13)]
         [InlineData("Day", 32)]
         [InlineData("Hour", 24)]

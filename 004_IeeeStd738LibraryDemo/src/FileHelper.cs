@@ -41,20 +41,21 @@ namespace IeeeStd738LibraryDemo
                 parentPath = Path.GetDirectoryName(fileName);
                 file = Path.GetFileName(fileName);
             }
-            // The stem is the text before the first dot and the extension the text after it. For
-            // example, data.csv gives data_out_I.csv or data_error.txt.
-            String[] result = file.Split('.');
+            // The stem is the name without its last extension. For example, data.csv gives
+            // data_out_I.csv or data_error.txt.
+            String stem = Path.GetFileNameWithoutExtension(file);
+            String extension = Path.GetExtension(file);
             if (type == CalculationType.Ampacity)
             {
-                return parentPath + "\\" + result[0] + "_out_I." + result[1];
+                return parentPath + "\\" + stem + "_out_I" + extension;
             }
             else if (type == CalculationType.Temperature)
             {
-                return parentPath + "\\" + result[0] + "_out_Tc." + result[1];
+                return parentPath + "\\" + stem + "_out_Tc" + extension;
             }
             else if (type == CalculationType.Log)
             {
-                return parentPath + "\\" + result[0] + "_error.txt";
+                return parentPath + "\\" + stem + "_error.txt";
             }
             else
             {

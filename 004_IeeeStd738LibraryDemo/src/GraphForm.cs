@@ -202,16 +202,19 @@ namespace IeeeStd738LibraryDemo
                 String valueString = value.ToString();
                 g.DrawString(valueString, Control.DefaultFont, Brushes.Black, new Point(45 - valueString.Length*9, this.Height - 85 - (this.Height - 105)/9*(i+1)));
             }
+
+            pen.Dispose();
+            boldFont.Dispose();
         }
 
         private void repaintGraph(Graphics g)
         {
             Pen pen = new Pen(Color.Black, 1);
 
-            // With one value the line is drawn at mid-height. With two values it runs from corner
-            // to corner, from the first value's corner to the second's, so it falls when the
-            // second value is lower.
-            if (this.values.Count == 1)
+            // With one value, or values whose range rounds to zero, the line is drawn at
+            // mid-height. With two values it runs from corner to corner, from the first value's
+            // corner to the second's, so it falls when the second value is lower.
+            if (this.values.Count == 1 || this.diff == 0)
             {
                 g.DrawLine(pen, 50, (this.Height - 90)/2, this.Width - 40, (this.Height - 90)/2);
             }
@@ -243,6 +246,7 @@ namespace IeeeStd738LibraryDemo
             }
             }
 
+            pen.Dispose();
 
         }
 

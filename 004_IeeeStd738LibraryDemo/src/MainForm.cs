@@ -174,8 +174,9 @@ namespace IeeeStd738LibraryDemo
             }
 
             // The first line gives keys and the second their values; only these two lines are
-            // read, so any further rows in a static file are ignored.
-            if (headers.Length != values.Length)
+            // read, so any further rows in a static file are ignored. A file without a second
+            // line has no values.
+            if (values == null || headers.Length != values.Length)
             {
                 setStatusBarError(statusBar, "ERROR - header and body doesn't have the same number of values!");
                 return;

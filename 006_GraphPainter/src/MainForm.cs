@@ -68,7 +68,7 @@ namespace GraphPainter
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Graphics graphics = this.CreateGraphics();
+            Graphics graphics = e.Graphics;
             graphics.DrawLine(Pens.Black, DEFAULT_OFFSET_FROM_SIDE, this.Height - 70, this.Width - (DEFAULT_OFFSET_FROM_SIDE - 10), this.Height - 70);
             graphics.DrawLine(Pens.Black, DEFAULT_OFFSET_FROM_SIDE, DEFAULT_OFFSET_FROM_SIDE, DEFAULT_OFFSET_FROM_SIDE, this.Height - 70);
             graphics.DrawString("Osa X", DefaultFont, Brushes.Black, new Point(this.Width - 80, this.Height - 65));
@@ -116,6 +116,7 @@ namespace GraphPainter
                     new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + IToT[i - 1].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - IToT[i - 1].Value * heightStep)),
                     new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + IToT[i].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - IToT[i].Value * heightStep)));
             }
+            graphics.Dispose();
         }
 
         private void toolStripButtonTToI_Click(object sender, EventArgs e)
@@ -152,6 +153,7 @@ namespace GraphPainter
                     new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + TToI[i - 1].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - TToI[i - 1].Value * heightStep)),
                     new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + TToI[i].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - TToI[i].Value * heightStep)));
             }
+            graphics.Dispose();
         }
 
         private void toolStripButtonTaToI_Click(object sender, EventArgs e)
@@ -179,7 +181,7 @@ namespace GraphPainter
             Graphics graphics = this.CreateGraphics();
             double width = this.Width - MARGINS;
             double height = this.Height - MARGINS - 30;
-            double step = width / 61;
+            double step = width / 50;
             double heightStep = height / maxValueTaToI;
             for (int i = 1; i < TaToI.Count; i++)
             {
@@ -187,6 +189,7 @@ namespace GraphPainter
                     new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + TaToI[i - 1].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - TaToI[i - 1].Value * heightStep)),
                     new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + TaToI[i].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - TaToI[i].Value * heightStep)));
             }
+            graphics.Dispose();
         }
 
         private void toolStripButtonFiToT_Click(object sender, EventArgs e)
@@ -221,6 +224,7 @@ namespace GraphPainter
                     new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + FiToT[i - 1].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - FiToT[i - 1].Value * heightStep)),
                     new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + FiToT[i].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - FiToT[i].Value * heightStep)));
             }
+            graphics.Dispose();
         }
 
         
@@ -248,13 +252,15 @@ namespace GraphPainter
                 catch (Exception message)
                 {
                     Console.WriteLine(message.Message);
+                    return;
                 }
-
-                if (!(staticHead.Length == staticBody.Length))
-                    throw new ArgumentException(openFileDialog.FileName);
 
                 try
                 {
+                    // A row whose count differs from the header's is reported as the other errors.
+                    if (!(staticHead.Length == staticBody.Length))
+                        throw new ArgumentException(openFileDialog.FileName);
+
                     // en-US parsing makes '.' the decimal point whatever the system culture is.
                     System.IFormatProvider format = System.Globalization.CultureInfo.GetCultureInfo("en-US").NumberFormat;                                // format pro samostatné převodní metody
 
@@ -335,6 +341,7 @@ namespace GraphPainter
                         new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + DynamicT[i - 1].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - DynamicT[i - 1].Value * heightStep)),
                         new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + DynamicT[i].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - DynamicT[i].Value * heightStep)));
                 }
+                graphics.Dispose();
             }
         }
 
@@ -371,7 +378,7 @@ namespace GraphPainter
                     E = hodnota;
                     break;
                 case "Atm":
-                    if (!(hodnota == 0 && hodnota == 1))
+                    if (hodnota == 0 || hodnota == 1)
                         Atm = (AtmosphericClarity)hodnota;
                     else
                         throw new InvalidEnumArgumentException("Atm");

@@ -222,39 +222,39 @@ namespace CalculationLibrary
              double Ws = 0, Is, Zt, Zs, Ki, N = 0;
              // Days before the first of each month in a non-leap year; adding Day gives the day of
              // the year.
-             double ChangeLat = 0; 
+             double DayOfYear = 0; 
              switch (Month)
              {
-                 case Month.January: ChangeLat = 0;
+                 case Month.January: DayOfYear = 0;
                      break;
-                 case Month.February: ChangeLat = 31;
+                 case Month.February: DayOfYear = 31;
                      break;
-                 case Month.March: ChangeLat = 59;
+                 case Month.March: DayOfYear = 59;
                      break;
-                 case Month.April: ChangeLat = 90;
+                 case Month.April: DayOfYear = 90;
                      break;
-                 case Month.May: ChangeLat = 120;
+                 case Month.May: DayOfYear = 120;
                      break;
-                 case Month.June: ChangeLat = 151;
+                 case Month.June: DayOfYear = 151;
                      break;
-                 case Month.July: ChangeLat = 181;
+                 case Month.July: DayOfYear = 181;
                      break;
-                 case Month.August: ChangeLat = 212;
+                 case Month.August: DayOfYear = 212;
                      break;
-                 case Month.September: ChangeLat = 243;
+                 case Month.September: DayOfYear = 243;
                      break;
-                 case Month.October: ChangeLat = 273;
+                 case Month.October: DayOfYear = 273;
                      break;
-                 case Month.November: ChangeLat = 304;
+                 case Month.November: DayOfYear = 304;
                      break;
-                 case Month.December: ChangeLat = 334;
+                 case Month.December: DayOfYear = 334;
                      break;
                  default:
                      throw new ArgumentException("Month");
              }
-             ChangeLat += Day;
+             DayOfYear += Day;
              // For June 10 the day is 161, giving (284+161)/365·360 ≈ 438.9°.
-             double teta = ToRadians((284 + ChangeLat) / 365 * 360);
+             double teta = ToRadians((284 + DayOfYear) / 365 * 360);
              double fi = ToRadians(23.4583 * Math.Sin(teta));
              // Hour angle: 15° per hour from noon, negative before noon.
              double psi = ToRadians((Hour - 12) * 15);

@@ -61,7 +61,7 @@ namespace CalculationLibrary
 			double RFi = ToRadians(Fi);
 			double RLat = ToRadians(Lat);
 
-			double qc1, qc2, qrad, qs;
+			double qc1, qrad, qs;
 			qc1 = GetConvectionHeatLoss(D, Tc, Ta, Vw, RFi, He);
 			qrad = GetRadiatedHeatLoss(D, Tc, Ta, E);
 			qs = GetSolarHeatGain(Atm, He, Alfa, D, RLat, Month, Day, Hour, Z1);
@@ -100,7 +100,6 @@ namespace CalculationLibrary
 			// Solar gain does not depend on conductor temperature, so it is worked out once before
 			// the iteration.
 			double qc1 = 0, qc2 = 0, qrad1 = 0, qrad2 = 0, qs = 0, Tc = 0;
-			double II = Math.Pow(I, 2);
 
 			qs = GetSolarHeatGain(Atm, He, Alfa, D, RLat, Month, Day, Hour, Z1);
 
@@ -174,7 +173,7 @@ namespace CalculationLibrary
 			double RFi = ToRadians(Fi);
 			double RLat = ToRadians(Lat);
 
-			double qc1, qc2, qrad, qs;
+			double qc1, qrad, qs;
 			qc1 = GetConvectionHeatLoss(D, Tc, Ta, Vw, RFi, He);
 			qrad = GetRadiatedHeatLoss(D, Tc, Ta, E);
 			qs = GetSolarHeatGain(Atm, He, Alfa, D, RLat, Month, Day, Hour, Z1);
@@ -207,7 +206,6 @@ namespace CalculationLibrary
 			double RLat = ToRadians(Lat);
 
 			double qc1 = 0, qc2 = 0, qrad1 = 0, qrad2 = 0, qs = 0, Tc = 0;
-			double II = Math.Pow(I, 2);
 
 			qs = GetSolarHeatGain(Atm, He, Alfa, D, RLat, Month, Day, Hour, Z1);
 
@@ -340,14 +338,13 @@ namespace CalculationLibrary
 		private static double GetSolarHeatGain(AtmosphericClarity Atm, double He, double Alfa, double D, double Lat, Month Month, double Day, double Hour, double Z1)
 		{
 			double qs = 0;
-			double qse, beta, Hc, Zc, qs2, Dtotal;
+			double qse, beta, Hc, Zc, Area, Dtotal;
 			// Cumulative days before each month follow a non-leap year. For example, March starts
 			// after 59 days.
 			double dy = 0; // Complete days in the year.
 
 			double dy1, delta, w;
 			double H, zl, Zc1;
-			double L;
 
 			switch (Month)
 			{
@@ -458,9 +455,9 @@ namespace CalculationLibrary
 
 			// Dividing by 1000 treats D as millimetres, giving the projected area per metre of
 			// line.
-			qs2 = D / 1000.0;
+			Area = D / 1000.0;
 
-			qs = Alfa * qse * Math.Sin(beta) * qs2;
+			qs = Alfa * qse * Math.Sin(beta) * Area;
 
 			return qs;
 		}

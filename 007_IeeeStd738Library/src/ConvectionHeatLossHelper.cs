@@ -79,7 +79,7 @@ namespace IeeeStd738Library
             }
             else
             {
-                convectionHeatLossRate = convectionHeatLossRate = double.MinValue;
+                convectionHeatLossRate = double.MinValue;
             }
 
             return convectionHeatLossRate;

@@ -95,7 +95,7 @@ namespace IeeeStd738LibraryDemo
                     int month = (int)ambient.Month;
                     return month.ToString(format);
                 case ("Day"):
-                    int day = (int)ambient.Day;
+                    int day = ambient.Day;
                     return day.ToString(format);
                 case ("Hour"):
                     return ambient.Hour.ToString(format);
@@ -120,10 +120,10 @@ namespace IeeeStd738LibraryDemo
         {
             conductor = new ConductorParameters();
             ambient = new AmbientConditions();
-            conductorTemperature = 100;
+            conductorTemperature = SteadyStateCalculator.DEFAULT_CONDUCTOR_TEMPERATURE;
             // This default current pairs with the default temperature of 100 above; changing one
             // alone leaves the two defaults out of step.
-            ampacity = 992.4262;
+            ampacity = SteadyStateCalculator.DEFAULT_CONDUCTOR_AMPACITY;
         }
       
         /// <summary>

@@ -117,10 +117,8 @@ namespace IeeeStd738LibraryDemo
         {
             this.maxValue = this.values[0];
             this.minValue = this.values[0];
-            double value;
-            foreach (double singleValue in this.values)
+            foreach (double value in this.values)
             {
-                value = singleValue;
                 if (value > this.maxValue)
                 {
                     this.maxValue = value;
@@ -225,9 +223,9 @@ namespace IeeeStd738LibraryDemo
             }
             else
             {
-            double valueHeight = (double)(this.Height - 90) / (double)this.diff;
+            double valueHeight = (double)(this.Height - 90) / this.diff;
             // The width is divided by Count - 1, so the last point falls on the axis end.
-            double valueWidth = (double)(this.Width - 90) / (double)(this.values.Count - 1);
+            double valueWidth = (double)(this.Width - 90) / (this.values.Count - 1);
 
             double valueY1;
             double posX1;

@@ -92,7 +92,7 @@ namespace IeeeStd738LibraryDemo
                 type = tuple.Key.GetType();
                 if (type == typeof(TextBox))
                 {
-                    ((TextBox)(object)tuple.Key).Text = calcHelper.GetValue(tuple.Value);
+                    ((TextBox)tuple.Key).Text = calcHelper.GetValue(tuple.Value);
                 }
                 else if (type == typeof(ComboBox))
                 {
@@ -103,7 +103,7 @@ namespace IeeeStd738LibraryDemo
                     // Month is stored 1-based, so January (1) selects index 0; Atm is used as
                     // stored, so it must already be zero-based.
                     if (tuple.Value == "Month") i--; //because months do not start with zero
-                    ((ComboBox)(object)tuple.Key).SelectedIndex = i;
+                    ((ComboBox)tuple.Key).SelectedIndex = i;
                 }
             }
         }
@@ -224,7 +224,7 @@ namespace IeeeStd738LibraryDemo
             // Results are always written with en-US number format, so a decimal point is used
             // whatever the user's regional settings are; showGraph reads them back with the same
             // provider.
-            IFormatProvider provider = (IFormatProvider)CultureInfo.GetCultureInfo("en-US").NumberFormat;
+            IFormatProvider provider = CultureInfo.GetCultureInfo("en-US").NumberFormat;
             // The log path is derived before any calculation, even when dynamicFile is null, so
             // ComposeResultFile must accept null here as it does in buttonShow_Click.
             logFile = fileHelper.ComposeResultFile(dynamicFile, CalculationType.Log);
@@ -680,7 +680,7 @@ namespace IeeeStd738LibraryDemo
 
         private void showGraph(string file, CalculationType type)
         {
-            IFormatProvider provider = (IFormatProvider)CultureInfo.GetCultureInfo("en-US").NumberFormat;
+            IFormatProvider provider = CultureInfo.GetCultureInfo("en-US").NumberFormat;
             string valueString;
             double valueDouble;
             List<double> values = new List<double>();

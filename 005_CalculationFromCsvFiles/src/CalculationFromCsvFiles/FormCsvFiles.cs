@@ -470,7 +470,7 @@ namespace CalculationFromCsvFiles
             this.Lat = 30;            // zeměpisná šířka
             this.Atm = AtmosphericClarity.Clear;     // popisuje atmosférické podmínky: yasna/mutnovata
             this.Z1 = 90;             // úhel zenitu slunečních paprsků
-            this.Month = (Month)6;
+            this.Month = Month.June;
             this.Day = 10;
             this.Hour = 11;           // denní hodina
         }

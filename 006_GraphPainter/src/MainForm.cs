@@ -83,7 +83,7 @@ namespace GraphPainter
             {
                 maxValueIToT = 0;
                 // Current runs from 0 to 1500 in steps of 1, giving 1501 samples.
-                for (double i = 0; i < (1501); i++)
+                for (double i = 0; i < 1501; i++)
                 {
                     double t = SteadyStateCalculation.GetConductorTemperature(I: i, Ta: 40, D: 28.12, Vw: 0.61, Fi: 90, He: 0,
                                                                               E: 0.5, Atm: AtmosphericClarity.Clear, Alfa: 0.5, Lat: 30, Z1: 90,
@@ -106,7 +106,7 @@ namespace GraphPainter
             // unit of current.
             double width = this.Width - MARGINS;
             double height = this.Height - MARGINS - 30;
-            double step = width / (1501);
+            double step = width / 1501;
             // The pixel y is offset + height - value * heightStep. The maximum lands at y = 50 and
             // zero lands on the baseline.
             double heightStep = height / maxValueIToT;
@@ -126,7 +126,7 @@ namespace GraphPainter
                 maxValueTToI = 0;
                 // Conductor temperature runs from 40 to 150 in steps of 0.1, about 1110 samples.
                 // Adding 0.1 repeatedly builds up rounding, so keys are not exact tenths.
-                for (double i = 40; i < (151); i += 0.1)
+                for (double i = 40; i < 151; i += 0.1)
                 {
                     double t = SteadyStateCalculation.GetConductorThermalRating(Tc: i, Ta: 40, D: 28.12, Vw: 0.61, Fi: 90,
                                                                                 He: 0, E: 0.5, Atm: AtmosphericClarity.Clear, Alfa: 0.5,
@@ -163,7 +163,7 @@ namespace GraphPainter
                 maxValueTaToI = 0;
                 // Ambient temperature runs from 0 below 50 in steps of 0.1, about 500 samples. The
                 // conductor temperature is held at 100.
-                for (double i = 0; i < (50); i += 0.1)
+                for (double i = 0; i < 50; i += 0.1)
                 {
                     double t = SteadyStateCalculation.GetConductorThermalRating(Tc: 100, Ta: i, D: 28.12, Vw: 0.61, Fi: 90,
                                                                                 He: 0, E: 0.5, Atm: AtmosphericClarity.Clear, Alfa: 0.5,
@@ -198,7 +198,7 @@ namespace GraphPainter
             {
                 maxValueFiToT = 0;
                 // The angle runs from 0 to 89 in whole steps, with the current held at 1000.
-                for (double i = 0; i < (90); i++)
+                for (double i = 0; i < 90; i++)
                 {
                     double t = SteadyStateCalculation.GetConductorTemperature(I: 1000, Ta: 40, D: 28.12, Vw: 0.61, Fi: i,
                                                                               He: 0, E: 0.5, Atm: AtmosphericClarity.Clear, Alfa: 0.5,

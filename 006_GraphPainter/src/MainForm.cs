@@ -99,24 +99,9 @@ namespace GraphPainter
                     }
                 }
             }
-            // Repaints the axes and wipes any curve drawn earlier, so it must come before drawing.
-            this.Refresh();
-            Graphics graphics = this.CreateGraphics();
             // For example, a Width of 1000 gives a width of 910 and a step of about 0.606 px per
             // unit of current.
-            double width = this.Width - MARGINS;
-            double height = this.Height - MARGINS - 30;
-            double step = width / 1501;
-            // The pixel y is offset + height - value * heightStep. The maximum lands at y = 50 and
-            // zero lands on the baseline.
-            double heightStep = height / maxValueIToT;
-            for (int i = 1; i < IToT.Count; i++)
-            {
-                graphics.DrawLine(Pens.Green,
-                    new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + IToT[i - 1].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - IToT[i - 1].Value * heightStep)),
-                    new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + IToT[i].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - IToT[i].Value * heightStep)));
-            }
-            graphics.Dispose();
+            drawCurve(IToT, 1501, maxValueIToT);
         }
 
         private void toolStripButtonTToI_Click(object sender, EventArgs e)
@@ -140,20 +125,8 @@ namespace GraphPainter
                     }
                 }
             }
-            this.Refresh();
-            Graphics graphics = this.CreateGraphics();
-            double width = this.Width - MARGINS;
-            double height = this.Height - MARGINS - 30;
             // x is scaled from 0, so a curve starting at 40 begins right of the Y axis.
-            double step = width / 151;
-            double heightStep = height / maxValueTToI;
-            for (int i = 1; i < TToI.Count; i++)
-            {
-                graphics.DrawLine(Pens.Green,
-                    new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + TToI[i - 1].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - TToI[i - 1].Value * heightStep)),
-                    new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + TToI[i].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - TToI[i].Value * heightStep)));
-            }
-            graphics.Dispose();
+            drawCurve(TToI, 151, maxValueTToI);
         }
 
         private void toolStripButtonTaToI_Click(object sender, EventArgs e)
@@ -177,19 +150,7 @@ namespace GraphPainter
                     }
                 }
             }
-            this.Refresh();
-            Graphics graphics = this.CreateGraphics();
-            double width = this.Width - MARGINS;
-            double height = this.Height - MARGINS - 30;
-            double step = width / 50;
-            double heightStep = height / maxValueTaToI;
-            for (int i = 1; i < TaToI.Count; i++)
-            {
-                graphics.DrawLine(Pens.Green,
-                    new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + TaToI[i - 1].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - TaToI[i - 1].Value * heightStep)),
-                    new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + TaToI[i].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - TaToI[i].Value * heightStep)));
-            }
-            graphics.Dispose();
+            drawCurve(TaToI, 50, maxValueTaToI);
         }
 
         private void toolStripButtonFiToT_Click(object sender, EventArgs e)
@@ -212,19 +173,7 @@ namespace GraphPainter
                     }
                 }
             }
-            this.Refresh();
-            Graphics graphics = this.CreateGraphics();
-            double width = this.Width - MARGINS;
-            double height = this.Height - MARGINS - 30;
-            double step = width / 91;
-            double heightStep = height / maxValueFiToT;
-            for (int i = 1; i < FiToT.Count; i++)
-            {
-                graphics.DrawLine(Pens.Green,
-                    new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + FiToT[i - 1].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - FiToT[i - 1].Value * heightStep)),
-                    new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + FiToT[i].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - FiToT[i].Value * heightStep)));
-            }
-            graphics.Dispose();
+            drawCurve(FiToT, 91, maxValueFiToT);
         }
 
         
@@ -329,20 +278,32 @@ namespace GraphPainter
                     return;
                 }
 
-                this.Refresh();
-                Graphics graphics = this.CreateGraphics();
-                double width = this.Width - MARGINS;
-                double height = this.Height - MARGINS - 30;
-                double step = width / (row + 1);
-                double heightStep = height / maxValueDynamicT;
-                for (int i = 1; i < DynamicT.Count; i++)
-                {
-                    graphics.DrawLine(Pens.Green,
-                        new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + DynamicT[i - 1].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - DynamicT[i - 1].Value * heightStep)),
-                        new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + DynamicT[i].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - DynamicT[i].Value * heightStep)));
-                }
-                graphics.Dispose();
+                drawCurve(DynamicT, row + 1, maxValueDynamicT);
             }
+        }
+
+        /// <summary>
+        /// Draws the points as one green line over freshly painted axes. x is scaled so that
+        /// xRange spans the X axis, and y so that maxValue reaches the top of the plot.
+        /// </summary>
+        private void drawCurve(List<KeyValuePair<double, double>> curve, double xRange, double maxValue)
+        {
+            // Repaints the axes and wipes any curve drawn earlier, so it must come before drawing.
+            this.Refresh();
+            Graphics graphics = this.CreateGraphics();
+            double width = this.Width - MARGINS;
+            double height = this.Height - MARGINS - 30;
+            double step = width / xRange;
+            // The pixel y is offset + height - value * heightStep. The maximum lands at y = 50 and
+            // zero lands on the baseline.
+            double heightStep = height / maxValue;
+            for (int i = 1; i < curve.Count; i++)
+            {
+                graphics.DrawLine(Pens.Green,
+                    new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + curve[i - 1].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - curve[i - 1].Value * heightStep)),
+                    new PointF((float)(DEFAULT_OFFSET_FROM_SIDE + curve[i].Key * step), (float)(DEFAULT_OFFSET_FROM_SIDE + height - curve[i].Value * heightStep)));
+            }
+            graphics.Dispose();
         }
 
         /// <summary>
